@@ -1,0 +1,8 @@
+using DapperEx.Entity;
+
+namespace DapperEx.Web.Models
+{
+    public class UserModel : User
+    {
+    }
+}

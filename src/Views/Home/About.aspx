@@ -1,0 +1,3 @@
+<% foreach (var user in (IEnumerable)Model) { %>
+<%= Html.DisplayFor(m => user) %>
+<% } %>

@@ -1,0 +1,4 @@
+<% using (Html.BeginForm("SaveUser", "Home")) { %>
+<%= Html.EditorForModel() %>
+<input type="submit" value="Save" />
+<% } %>

@@ -1,0 +1,2 @@
+<%= Html.DisplayForModel() %>
+<%= Html.ActionLink("All users", "About") %>
