@@ -20,6 +20,7 @@ public class Host : MarshalByRefObject
         while (true)
         {
             var context = listener.GetContext();
+            context.Response.ContentType = "text/html";
             var query = new StreamReader(context.Request.InputStream).ReadToEnd();
             var writer = new StreamWriter(context.Response.OutputStream);
             HttpRuntime.ProcessRequest(new SimpleWorkerRequest(context.Request.Url.AbsolutePath.Substring(1), query, writer));
