@@ -7,7 +7,7 @@ cd src
 mono bin/Host.exe &
 sleep 3
 id=u$(date +%s)
-curl -s localhost:8080/ | grep 'name="USERID"'
+curl -si localhost:8080/ | grep -z 'text/html.*name="USERID"'
 curl -s -d "USERID=$id&EMAIL=$id@example.com" localhost:8080/Home/SaveUser | grep "$id@example.com"
 curl -s localhost:8080/Home/About | grep "$id"
 kill $!

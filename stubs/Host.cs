@@ -1,4 +1,4 @@
-// Stand-in web server: serves the site in src/ on http://localhost:8080/, since Debian's xsp4 does not start on its Mono.
+// Stand-in web server: serves the site in src/, since Debian's xsp4 does not start on its Mono.
 using System;
 using System.IO;
 using System.Net;
